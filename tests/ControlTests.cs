@@ -36,6 +36,12 @@ public class ControlTests
             label.Active = false;
             TickUntil(() => label.BackColor == Color.Transparent);
             Assert.Equal(Color.Transparent, label.BackColor);
+
+            label.Dispose();
+            label.Active = true;
+            var watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < 200) Application.DoEvents();
+            Assert.Equal(Color.Transparent, label.BackColor);
         }
     }
 

@@ -22,7 +22,8 @@ namespace LabelBackGround
             InitializeComponent();
             // A Windows Forms timer ticks on the UI thread, so the handler may set BackColor
             // directly.
-            Timer T1 = new Timer();
+            components = new System.ComponentModel.Container();
+            Timer T1 = new Timer(components);
             T1.Interval = 1;
             T1.Tick += T1_Tick;
             T1.Start();
