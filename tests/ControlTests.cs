@@ -14,10 +14,10 @@ public class ControlTests
         public void MouseOut() { OnMouseLeave(EventArgs.Empty); }
     }
 
-    static void TickUntil(Func<bool> done)
+    static void TickUntil(Func<bool> done, int milliseconds = 5000)
     {
         var watch = Stopwatch.StartNew();
-        while (!done() && watch.ElapsedMilliseconds < 5000) Application.DoEvents();
+        while (!done() && watch.ElapsedMilliseconds < milliseconds) Application.DoEvents();
     }
 
     [Fact]
@@ -39,8 +39,7 @@ public class ControlTests
 
             label.Dispose();
             label.Active = true;
-            var watch = Stopwatch.StartNew();
-            while (watch.ElapsedMilliseconds < 200) Application.DoEvents();
+            TickUntil(() => label.BackColor != Color.Transparent, 200);
             Assert.Equal(Color.Transparent, label.BackColor);
         }
     }
