@@ -21,7 +21,7 @@ namespace FarsiDate
         {
             // GetMonth returns 1 to 12, so subtracting one maps it onto the zero-based Mounths
             // array, for example month 7 becomes index 6.
-            get { return Mounths[mounth - 1].ToString(); }
+            get { return Mounths[mounth - 1]; }
         }
 
         public int Year

@@ -10,7 +10,7 @@ namespace Wellanix.Common.Controls
 		/// <summary>
 		/// The owner is passed to the base as a ListBox.
 		/// </summary>
-		public ImageListBoxItemCollection( ImageListBox owner ) : base( (ListBox) owner )
+		public ImageListBoxItemCollection( ImageListBox owner ) : base( owner )
 		{
             m_Owner = owner;
 		}
